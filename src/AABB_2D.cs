@@ -1,0 +1,78 @@
+using UnityEngine;
+
+public struct AABB_2D{
+	// Public Fields
+	public Vector2 Min;
+	public Vector2 Max;
+
+	// Constructors
+	public AABB_2D(Vector2 min, Vector2 max){
+		Min = min;
+		Max = max;
+	}
+
+	public AABB_2D(float minX, float minY, float maxX, float maxY){
+		Min.x = minX;
+		Min.y = minY;
+		Max.x = maxX;
+		Max.y = maxY;
+	}
+
+	// Public Methods
+
+	public bool Intersect(AABB_2D box){
+		return false;
+	}
+
+	/// <summary>
+	/// Treats the ray as the segment from Position to Position + Direction, so t is a fraction of
+	/// Direction.
+	/// </summary>
+	public bool Intersect(Ray2 ray, out float t){
+		t = 0;
+		
+		Vector2 minPt = ray.Position;
+		Vector2 maxPt = ray.Position + ray.Direction;
+		
+		// Reject when both segment ends lie beyond the same side of the box.
+		if(minPt.x < this.Min.x && maxPt.x < this.Min.x || 
+		   minPt.x > this.Max.x && maxPt.x > this.Max.x || 
+		   minPt.y < this.Min.y && maxPt.y < this.Min.y || 
+		   minPt.y > this.Max.y && maxPt.y > this.Max.y){
+			return false;
+		}
+		
+		// A start point inside the box counts as a hit at t = 0.
+		if(minPt.x >= this.Min.x && minPt.x <= this.Max.x && 
+		   minPt.y >= this.Min.y && minPt.y <= this.Max.y ){
+			t = 0;
+			return true;
+		}
+
+		// Only crossings with t in [0, 1] lie on the segment; the first one found is returned,
+		// trying min x, max x, then min y, max y.
+		if(ray.Direction.x != 0){
+			t = (Min.x-minPt.x)/ray.Direction.x;
+			if(0<=t && t <= 1){
+				return true;
+			}
+			t = (Max.x-minPt.x)/ray.Direction.x;
+			if(0<=t && t <= 1){
+				return true;
+			}
+		}
+
+		if(ray.Direction.y != 0){
+			t = (Min.y-minPt.y)/ray.Direction.y;
+			if(0<=t && t <= 1){
+				return true;
+			}
+			t = (Max.y-minPt.y)/ray.Direction.y;
+			if(0<=t && t <= 1){
+				return true;
+			}
+		}
+
+		return false;
+	}
+}
