@@ -20,8 +20,12 @@ public struct AABB_2D{
 
 	// Public Methods
 
+	/// <summary>
+	/// Touching edges count as overlap, as the segment test below treats its bounds as inclusive.
+	/// </summary>
 	public bool Intersect(AABB_2D box){
-		return false;
+		return Min.x <= box.Max.x && box.Min.x <= Max.x && 
+		       Min.y <= box.Max.y && box.Min.y <= Max.y;
 	}
 
 	/// <summary>

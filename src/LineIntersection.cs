@@ -64,8 +64,8 @@ public static class LineIntersection{
 		// endpoint.
 		if(0 <= alpha && alpha <= 1 && 0 <= beta && beta <= 1){
 			rec.Type = (alpha == 0 || alpha == 1 || beta == 0 || beta==1) ? 
-				CrossType.OnlyEnd : 
-				CrossType.Intersect;
+				CrossType.OnBounds : 
+				CrossType.InBounds;
 		}
 		else{
 			rec.Type = CrossType.OutBounds;
