@@ -53,26 +53,20 @@ public struct AABB_2D{
 			return true;
 		}
 
-		// Only crossings with t in [0, 1] lie on the segment; the first one found is returned,
-		// trying min x, max x, then min y, max y.
+		// Only crossings with t in [0, 1] lie on the segment, and only the sides facing the start
+		// can be reached first; the crossing point must lie on that side. Tries x, then y.
 		if(ray.Direction.x != 0){
-			t = (Min.x-minPt.x)/ray.Direction.x;
-			if(0<=t && t <= 1){
-				return true;
-			}
-			t = (Max.x-minPt.x)/ray.Direction.x;
-			if(0<=t && t <= 1){
+			t = ((ray.Direction.x > 0 ? Min.x : Max.x)-minPt.x)/ray.Direction.x;
+			float y = minPt.y + ray.Direction.y*t;
+			if(0<=t && t <= 1 && Min.y <= y && y <= Max.y){
 				return true;
 			}
 		}
 
 		if(ray.Direction.y != 0){
-			t = (Min.y-minPt.y)/ray.Direction.y;
-			if(0<=t && t <= 1){
-				return true;
-			}
-			t = (Max.y-minPt.y)/ray.Direction.y;
-			if(0<=t && t <= 1){
+			t = ((ray.Direction.y > 0 ? Min.y : Max.y)-minPt.y)/ray.Direction.y;
+			float x = minPt.x + ray.Direction.x*t;
+			if(0<=t && t <= 1 && Min.x <= x && x <= Max.x){
 				return true;
 			}
 		}

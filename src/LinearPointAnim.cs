@@ -101,6 +101,6 @@ public class LinearPointAnim{
 	
 	// Properties
 	public float T{
-		get{ return _Timer/_TotalTime; }
+		get{ return _TotalTime > 0 ? _Timer/_TotalTime : 1; }
 	}
 }

@@ -127,6 +127,7 @@ namespace UnityEngine{
 		public static float Max(float a, float b){ return a > b ? a : b; }
 		public static float Abs(float f){ return Math.Abs(f); }
 		public static float Sqrt(float f){ return (float)Math.Sqrt(f); }
+		public static float Floor(float f){ return (float)Math.Floor(f); }
 
 		public static float Clamp(float value, float min, float max){
 			if(value < min) return min;

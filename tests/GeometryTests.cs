@@ -22,6 +22,11 @@ public class GeometryTests{
 		// Max x side, reached from the right; the min x line lies beyond the end.
 		Assert.True(_Box.Intersect(new Ray2(new Vector2(20, 5), new Vector2(-15, 0)), out t));
 		Assert.Equal(10f / 15, t);
+		// Through from the right: the max x side comes first.
+		Assert.True(_Box.Intersect(new Ray2(new Vector2(20, 5), new Vector2(-25, 0)), out t));
+		Assert.Equal(0.4f, t);
+		// Crosses the min x and max y lines beside the corner, outside the box.
+		Assert.False(_Box.Intersect(new Ray2(new Vector2(-2, 9), new Vector2(4, 4)), out t));
 		// Min y side, from below; no x crossing on a vertical segment.
 		Assert.True(_Box.Intersect(new Ray2(new Vector2(5, -10), new Vector2(0, 20)), out t));
 		Assert.Equal(0.5f, t);

@@ -17,6 +17,7 @@ public class MotionTests{
 	public void Rounding(){
 		Assert.Equal(3, MathUtils.RoundToInt(2.5f));
 		Assert.Equal(2, MathUtils.RoundToInt(2.49f));
+		Assert.Equal(-3, MathUtils.RoundToInt(-2.7f));
 	}
 
 	[Fact]
@@ -102,6 +103,10 @@ public class MotionTests{
 		// Accelerates for sqrt(0.5) seconds, then brakes for as long.
 		Assert.Equal(2 * Math.Sqrt(0.5), Run(anim), 1);
 		Assert.Equal(1f, anim.Position, 4);
+		// No distance at all ends at once with T at 1.
+		anim.Start(2, 2, 10, 0);
+		anim.Update(Frame);
+		Assert.Equal(1f, anim.T);
 	}
 
 	[Fact]
