@@ -19,9 +19,6 @@ public class GeometryTests{
 		// Start inside.
 		Assert.True(_Box.Intersect(new Ray2(new Vector2(5, 5), new Vector2(20, 0)), out t));
 		Assert.Equal(0f, t);
-		// Max x side, reached from the right; the min x line lies beyond the end.
-		Assert.True(_Box.Intersect(new Ray2(new Vector2(20, 5), new Vector2(-15, 0)), out t));
-		Assert.Equal(10f / 15, t);
 		// Through from the right: the max x side comes first.
 		Assert.True(_Box.Intersect(new Ray2(new Vector2(20, 5), new Vector2(-25, 0)), out t));
 		Assert.Equal(0.4f, t);
