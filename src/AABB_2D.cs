@@ -35,20 +35,20 @@ public struct AABB_2D{
 	public bool Intersect(Ray2 ray, out float t){
 		t = 0;
 		
-		Vector2 minPt = ray.Position;
-		Vector2 maxPt = ray.Position + ray.Direction;
+		Vector2 startPt = ray.Position;
+		Vector2 endPt = ray.Position + ray.Direction;
 		
 		// Reject when both segment ends lie beyond the same side of the box.
-		if(minPt.x < this.Min.x && maxPt.x < this.Min.x || 
-		   minPt.x > this.Max.x && maxPt.x > this.Max.x || 
-		   minPt.y < this.Min.y && maxPt.y < this.Min.y || 
-		   minPt.y > this.Max.y && maxPt.y > this.Max.y){
+		if(startPt.x < this.Min.x && endPt.x < this.Min.x || 
+		   startPt.x > this.Max.x && endPt.x > this.Max.x || 
+		   startPt.y < this.Min.y && endPt.y < this.Min.y || 
+		   startPt.y > this.Max.y && endPt.y > this.Max.y){
 			return false;
 		}
 		
 		// A start point inside the box counts as a hit at t = 0.
-		if(minPt.x >= this.Min.x && minPt.x <= this.Max.x && 
-		   minPt.y >= this.Min.y && minPt.y <= this.Max.y ){
+		if(startPt.x >= this.Min.x && startPt.x <= this.Max.x && 
+		   startPt.y >= this.Min.y && startPt.y <= this.Max.y ){
 			t = 0;
 			return true;
 		}
@@ -56,16 +56,16 @@ public struct AABB_2D{
 		// Only crossings with t in [0, 1] lie on the segment, and only the sides facing the start
 		// can be reached first; the crossing point must lie on that side. Tries x, then y.
 		if(ray.Direction.x != 0){
-			t = ((ray.Direction.x > 0 ? Min.x : Max.x)-minPt.x)/ray.Direction.x;
-			float y = minPt.y + ray.Direction.y*t;
+			t = ((ray.Direction.x > 0 ? Min.x : Max.x)-startPt.x)/ray.Direction.x;
+			float y = startPt.y + ray.Direction.y*t;
 			if(0<=t && t <= 1 && Min.y <= y && y <= Max.y){
 				return true;
 			}
 		}
 
 		if(ray.Direction.y != 0){
-			t = ((ray.Direction.y > 0 ? Min.y : Max.y)-minPt.y)/ray.Direction.y;
-			float x = minPt.x + ray.Direction.x*t;
+			t = ((ray.Direction.y > 0 ? Min.y : Max.y)-startPt.y)/ray.Direction.y;
+			float x = startPt.x + ray.Direction.x*t;
 			if(0<=t && t <= 1 && Min.x <= x && x <= Max.x){
 				return true;
 			}
