@@ -8,16 +8,16 @@ public static class LineIntersection{
 	public static CrossResultRec Crossing(Vector2 p11, Vector2 p12, Vector2 p21, Vector2 p22){
 		CrossResultRec rec = new CrossResultRec();
 		float dy12_11 = (p12.y - p11.y);
-		float dx22_21 = (p21.x - p22.x);
-		float dy22_21 = (p21.y - p22.y);
+		float dx21_22 = (p21.x - p22.x);
+		float dy21_22 = (p21.y - p22.y);
 		float dx12_11 = (p12.x - p11.x);
 		float dy21_11 = (p21.y - p11.y);
 		float dx21_11 = (p21.x - p11.x);
 		
 		// delta is zero for parallel segments; ua and ub also zero means they lie on one line.
-		float delta = (dy12_11) * (dx22_21) - (dy22_21) * (dx12_11);
-		float ua    = (dy12_11) * (dx21_11) - (dy21_11) * (dx12_11);
-		float ub	= (dy21_11) * (dx22_21) - (dy22_21) * (dx21_11);
+		float delta = dy12_11 * dx21_22 - dy21_22 * dx12_11;
+		float ua    = dy12_11 * dx21_11 - dy21_11 * dx12_11;
+		float ub	= dy21_11 * dx21_22 - dy21_22 * dx21_11;
 		
 		//	두 선분이 동일한 선분일 경우.
 		if(delta == 0 && ua == 0 && ub==0){
