@@ -15,7 +15,7 @@ public class PacketReader : BinaryReader{
 
 	public byte[] ByteArray{
 		// GetBuffer returns the whole backing array, which can be longer than Length.
-		get{ return ((MemoryStream)(BaseStream)).GetBuffer(); }
+		get{ return ((MemoryStream)BaseStream).GetBuffer(); }
 	}
 
 	public int Length{

@@ -14,7 +14,7 @@ public class PacketWriter : BinaryWriter{
 	public byte[] ByteArray{
 		// The backing array can be longer than Length; only the first Length bytes are packet
 		// data.
-		get{ return ((MemoryStream)(BaseStream)).GetBuffer(); }
+		get{ return ((MemoryStream)BaseStream).GetBuffer(); }
 	}
 
 	public int Length{

@@ -59,7 +59,7 @@ public class SplineVector3
 		// the last interval.
 		int		i2				= i1 + 1;						
 		// Example with 4 points (3 intervals) and t=0.5: i1=1, t becomes (0.5-1/3)*3=0.5.
-		t	-= (float)i1 / (float)_IntervalCount;
+		t	-= (float)i1 / _IntervalCount;
 		t	*= _IntervalCount;
 		
 		// Writes into the shared _Curve, so one instance must not be evaluated from several
@@ -91,7 +91,7 @@ public class SplineVector3
 	{
 		float	len				= 0;
 		// subDivision must be positive; zero gives an infinite step.
-		float	step			= (float)1 / subDivision;
+		float	step			= 1f / subDivision;
 		
 		Vector3	prev			= EvaluateOnInterval(0, interval);		
 		for (int sub = 1; sub <= subDivision; ++sub)
@@ -113,7 +113,7 @@ public class SplineVector3
 		// Same mapping as Evaluate, returning the local parameter and its interval instead of a
 		// position.
 		int	i1					= t < 1 ? (int)(t * _IntervalCount) : (int)(t * _IntervalCount) - 1;
-		t						-= (float)i1 / (float)_IntervalCount;
+		t						-= (float)i1 / _IntervalCount;
 		t						*= _IntervalCount;
 		interval				= i1;
 		return t;
