@@ -6,7 +6,7 @@ public struct BitArray32{
 	}
 
 	public bool this[int index]{
-		get{ return (_Data & (1 << (index))) == 0 ? false : true; }
+		get{ return (_Data & (1 << index)) != 0; }
 		set{ 
 			// The setter masks index to 0-31, so index 33 sets bit 1.
 			if(value == true) _Data |= (1 << (index & ((1 << 5) - 1)));
