@@ -41,9 +41,8 @@ internal struct HermitCurve
 		// Tangents are not scaled by interval length, so their magnitude directly shapes the bend.
 		float	h11			=  t3 - t2;
 
-		// Set result position
-		Vector3	v			= h00 * V0 + h10 * T0 + h01 * V1 + h11 * T1;
-		return v;
+		// Result position
+		return h00 * V0 + h10 * T0 + h01 * V1 + h11 * T1;
 	}
 	
 }

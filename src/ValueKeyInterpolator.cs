@@ -42,8 +42,7 @@ public class ValueKeyInterpolator{
 		
 		float t = (timer-key1.Time)/(key2.Time-key1.Time);
 		// Mathf.Lerp clamps t, so times past the last key give the last value.
-		float ret = Mathf.Lerp(key1.Value, key2.Value, t);
-		return ret;
+		return Mathf.Lerp(key1.Value, key2.Value, t);
 	}
 	
 	
