@@ -51,14 +51,14 @@ public class LinearCameraAnim{
 		
 		_StartQuat = _CameraTransform.rotation;
 		
-		Vector3 dt = (endTargetPos-endCameraPos);
+		Vector3 lookDir = endTargetPos-endCameraPos;
 		Vector3 up = Vector3.up;
 		// For a straight up or down view the default up is parallel to the view, so -forward is
 		// used instead.
-		if(Mathf.Abs(dt.x) <= float.Epsilon && Mathf.Abs(dt.z) <= float.Epsilon){
+		if(Mathf.Abs(lookDir.x) <= float.Epsilon && Mathf.Abs(lookDir.z) <= float.Epsilon){
 			up = -Vector3.forward;
 		}
-		_EndQuat = Quaternion.LookRotation(dt, up);
+		_EndQuat = Quaternion.LookRotation(lookDir, up);
 		
 		// While disabled, the camera jumps straight to the final pose.
 		if(_Enabled == false){
