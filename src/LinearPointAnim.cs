@@ -91,7 +91,7 @@ public class LinearPointAnim{
 		else{
 			float t = _Timer - _T1 - _T2;
 			
-			Position = _X1 + _X2 + _MaxVelocity*(t) - 0.5f*_Deacceleration*t*t;
+			Position = _X1 + _X2 + _MaxVelocity*t - 0.5f*_Deacceleration*t*t;
 		}
 		
 		// Keeps Position within 0 to len despite float rounding.
